@@ -39,11 +39,12 @@ public class ClickListnerss : MonoBehaviour {
 			HudPanell.SetActive(false);
 			pausePanel.SetActive(true);
 			AudioListener.volume = 0;
-			// Pausing freezes time and mutes audio; resume and replay set both back to 1.
+			// Pausing freezes time and mutes audio; resume, quit and replay set both back to 1.
 			Time.timeScale = 0;
 		} else if(name == "btnQuitPause")
 		{
 			Time.timeScale = 1;
+			AudioListener.volume = 1;
 			Application.LoadLevel(1);
 		}else if(name == "btnResumePause")
 		{

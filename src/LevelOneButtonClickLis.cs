@@ -39,6 +39,7 @@ public class LevelOneButtonClickLis: MonoBehaviour {
 						Time.timeScale = 0;
 				} else if (this.name == "btnQuitPause") {
 						Time.timeScale = 1;
+						AudioListener.volume = 1f;
 					
 						Application.LoadLevel (1);
 				} else if (this.name == "btnResumePause") {
