@@ -47,14 +47,7 @@ public class BrontoTests : SceneTest
 		Engine.Step();
 		Shoot(hits[0], hits[0].gameObject.AddComponent<CapsuleCollider>(), 10);
 		Assert.True(hits[0].animation.IsPlaying("die"));
-		Assert.True(hits[0].myCam.activeSelf);
-		Assert.Equal(0.5f, Time.timeScale);
-		Assert.False(camera.activeSelf);
-		Engine.Run(3.9f);
-		Assert.False(camera.activeSelf);
-		Engine.Run(0.2f);
-		Assert.True(camera.activeSelf);
-		Assert.Equal(1f, Time.timeScale);
+		AssertKillCameraUndone(hits[0].myCam, 0.5f);
 		Shoot(hits[1], hits[1].gameObject.AddComponent<CapsuleCollider>(), 10);
 		Shoot(hits[2], hits[2].gameObject.AddComponent<CapsuleCollider>(), 10);
 		Engine.Run(8f);

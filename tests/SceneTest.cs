@@ -117,6 +117,19 @@ public abstract class SceneTest : IDisposable
 		return handler;
 	}
 
+	// A kill camera on at that time scale with the player's camera off, undone by the death 2 s of game time later.
+	protected void AssertKillCameraUndone(GameObject killCam, float timeScale)
+	{
+		Assert.True(killCam.activeSelf);
+		Assert.Equal(timeScale, Time.timeScale);
+		Assert.False(camera.activeSelf);
+		Engine.Run(1.95f / timeScale);
+		Assert.False(camera.activeSelf);
+		Engine.Run(0.1f / timeScale);
+		Assert.True(camera.activeSelf);
+		Assert.Equal(1f, Time.timeScale);
+	}
+
 	// Pause while zoomed, resume, then pause and quit, as every hunt's pause buttons do.
 	protected void PauseResumeAndQuit()
 	{

@@ -125,14 +125,7 @@ public class StegoTests : SceneTest
 		Shoot(hits, body, 40);
 		Assert.False(hits.myCam.activeSelf);
 		Shoot(hits, body, 60);
-		Assert.True(hits.myCam.activeSelf);
-		Assert.Equal(0.3f, Time.timeScale);
-		Assert.False(camera.activeSelf);
-		Engine.Run(6.5f);
-		Assert.False(camera.activeSelf);
-		Engine.Run(0.3f);
-		Assert.True(camera.activeSelf);
-		Assert.Equal(1f, Time.timeScale);
+		AssertKillCameraUndone(hits.myCam, 0.3f);
 	}
 
 	[Fact]

@@ -47,7 +47,7 @@ namespace UnityEngine
 			foreach (Invocation due in invokes.Where(i => i.due <= Time.time).OrderBy(i => i.due).ToList())
 			{
 				if (!invokes.Contains(due)) continue;
-				if (due.rate > 0f) due.due += due.rate;
+				if (due.rate > 0f && due.target) due.due += due.rate;
 				else invokes.Remove(due);
 				if (due.target) Call(due.target, due.method);
 			}
