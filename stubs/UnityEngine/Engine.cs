@@ -79,7 +79,6 @@ namespace UnityEngine
 			PlayerPrefs.DeleteAll();
 			Input.touches = new Touch[0];
 			Application.loadedLevel = 0;
-			Application.loadedLevelName = "";
 			AudioListener.volume = 1f;
 			Social.Active = null;
 			PlayGamesPlatform.signInAnswer = true;

@@ -20,7 +20,8 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static int loadedLevel { get; internal set; }
-		public static string loadedLevelName { get; internal set; } = "";
+		// No scene files stand behind the levels, so none has a name.
+		public static string loadedLevelName { get { return ""; } }
 
 		public static void LoadLevel(int index)
 		{
