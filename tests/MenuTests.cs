@@ -71,10 +71,16 @@ public class MenuTests : SceneTest
 		if (dinoName != null) PlayerPrefs.SetString("DinoName", dinoName);
 		Make("dinoHandler").AddComponent<AudioSource>();
 		Make("btnGoHunt").AddComponent<LevelSelectorButtonClicks>().beginButtonSOund = new AudioClip { name = "beginHunt" };
-		Buttons<LevelSelectorButtonClicks>("btnGoBack");
+		Engine.Step();
 		Click("btnGoHunt");
 		Assert.Contains("PlayOneShot beginHunt", Output);
 		Assert.Contains("LoadLevel " + level, Output);
+	}
+
+	[Fact]
+	public void GoBackLoadsTheMenu()
+	{
+		Buttons<LevelSelectorButtonClicks>("btnGoBack");
 		Click("btnGoBack");
 		Assert.Equal(1, Application.loadedLevel);
 	}
