@@ -35,9 +35,8 @@ public class EnemyLevel4 : MonoBehaviour {
 		if (isEnemiesActivate) {
 
 						float dist = Vector3.Distance (playerPos.transform.position, transform.position);
-						// Within 18 units the creature bites and the game ends. The death sound is
-						// guarded by a flag so it plays once, while the rest of this block repeats
-						// every frame in range.
+						// Within 18 units the creature bites and the game ends. The block runs once:
+						// it turns the activation off, so the panels and the ad are not repeated.
 						if (dist <= 18f) {
 								StopingNevMash ();
 								animation.Play ("bite");
@@ -50,6 +49,7 @@ public class EnemyLevel4 : MonoBehaviour {
 								hudPanel.SetActive (false);
 								HideGun ();
 								ShowInterSertialAdds ();
+								isEnemiesActivate = false;
 						}
 				}
 	}

@@ -15,10 +15,11 @@ public class Hit_BodyStegosaursu : AS_BulletHiter2 {
 
 		if (RootObject.GetComponent<Status_Stego>())
 		{
-			StegoCreator.NoOfDinosKilled++;
-			// Counts every hit on a Status_Stego, not only kills. From the eighth hit on, it
-			// switches to myCam at 0.3 time scale.
-			if(StegoCreator.NoOfDinosKilled >7){
+			// Counts only the hit that kills a living Status_Stego. From the eighth kill on, that
+			// hit switches to myCam at 0.3 time scale.
+			bool kills = RootObject.GetComponent<Status_Stego>().hp > 0 && RootObject.GetComponent<Status_Stego>().hp <= bullet.Damage;
+			if(kills) StegoCreator.NoOfDinosKilled++;
+			if(kills && StegoCreator.NoOfDinosKilled >7){
 				myCam.SetActive(true);
 				Time.timeScale = 0.3f;
 				fpsPlayer.SetActive(false);

@@ -31,8 +31,8 @@ public class IdleAttackLevel4 : MonoBehaviour {
 
 			// Distance is measured from the main camera, not from the Player2 object.
 			float dist = Vector3.Distance(Camera.main.transform.position,transform.position);
-			// Within 18 units the game ends. The flag limits the death sound to one play, but the
-			// panels, gun hiding and ad call repeat every frame in range.
+			// Within 18 units the game ends. The block runs once: it turns the attack off, so the
+			// panels, gun hiding and ad call are not repeated.
 			if(dist <= 18f){
 				StopingNevMash();
 				animation.Play("bite"); 
@@ -46,6 +46,7 @@ public class IdleAttackLevel4 : MonoBehaviour {
 					hudPanel.SetActive (false);
 					HideGun();
 					ShowInterSertialAdds();		
+					isAttack = false;
 				}
 		}
 	}

@@ -30,6 +30,9 @@ public class ScoreScriptForBronosaaurse : MonoBehaviour {
 		c.text =  num.ToString();
 		
 		if (timerr <= 0) {
+						// Time is up: stops the timer and the creature check so the game over runs once.
+						enabled = false;
+						CancelInvoke("DinoChecker");
 						HudPanel.SetActive (false);
 						gameOverPanel.SetActive (true);
 						HideGun ();
@@ -43,6 +46,9 @@ public class ScoreScriptForBronosaaurse : MonoBehaviour {
 		
 		// An empty result means no active object tagged DinoS remains in the scene.
 		if(dinosaurs.Length <= 0){
+			// The hunt is over: stops the check and the timer so the result is shown once.
+			CancelInvoke("DinoChecker");
+			enabled = false;
 
 			print(neckShoot);
 			// Clearing the level also needs at least three neck shots. Fewer shots ends the game,

@@ -26,6 +26,8 @@ public class ScoreScriptForTiranoSaurse : MonoBehaviour {
 		
 		// No neck-shot requirement here: removing every DinoS-tagged object completes the hunt.
 		if(dinosaurs.Length <= 0){
+			// Cancelled first so the panel and the ad happen only once.
+			CancelInvoke("DinoChecker");
 
 			huntCompletePanel.SetActive(true);
 			HudPanel.SetActive(false);	

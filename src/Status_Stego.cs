@@ -43,6 +43,8 @@ public class Status_Stego : MonoBehaviour {
 
 		}
 		if (hp <= 0) {
+			// A pending RunAgain from an earlier hit must not restart the dying body.
+			CancelInvoke("RunAgain");
 			this.gameObject.animation.Play("die");
 			StopingNevMash();
 			Dead(deadIndex);

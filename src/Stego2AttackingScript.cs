@@ -22,7 +22,7 @@ public class Stego2AttackingScript : MonoBehaviour {
 		isStegoActivate=false;
 		Invoke("EnemiesActivateMeth",10);
 		
-		int  possition = Random.Range(0,allpos.Length-1);
+		int  possition = Random.Range(0,allpos.Length);
 		transform.LookAt(allpos[possition].transform.position);
 		this.GetComponent<NavMeshAgent>().destination= allpos[possition].transform.position;
 	}
@@ -36,7 +36,7 @@ public class Stego2AttackingScript : MonoBehaviour {
 		// fired.
 		if(!Gun2.isFired && isGameStart && GetComponent<NavMeshAgent>().remainingDistance<5 )
 		{
-			int  possition = Random.Range(0,allpos.Length-1);
+			int  possition = Random.Range(0,allpos.Length);
 			print(possition);
 			transform.LookAt(allpos[possition].transform.position);
 			this.GetComponent<NavMeshAgent>().destination= allpos[possition].transform.position;

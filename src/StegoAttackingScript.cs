@@ -24,7 +24,7 @@ public class StegoAttackingScript : MonoBehaviour {
 		// throws on the next line.
 		allpos=GameObject.FindGameObjectsWithTag("steg1Pos");
 		
-		int  possition = Random.Range(0,allpos.Length-1);
+		int  possition = Random.Range(0,allpos.Length);
 		transform.LookAt(allpos[possition].transform.position);
 		this.GetComponent<NavMeshAgent>().destination= allpos[possition].transform.position;
 	}
@@ -33,7 +33,7 @@ public class StegoAttackingScript : MonoBehaviour {
 	{
 		if(!Gun2.isFired && isGameStart && GetComponent<NavMeshAgent>().remainingDistance<5 )
 		{
-			int  possition = Random.Range(0,allpos.Length-1);
+			int  possition = Random.Range(0,allpos.Length);
 			transform.LookAt(allpos[possition].transform.position);
 			this.GetComponent<NavMeshAgent>().destination= allpos[possition].transform.position;
 		}

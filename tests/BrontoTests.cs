@@ -25,7 +25,7 @@ public class BrontoTests : SceneTest
 	public void TimerCountsDownFromSixtyToGameOver()
 	{
 		ScoreScriptForBronosaaurse score = Score();
-		Bronto(0f, out _);
+		GameObject bronto = Bronto(0f, out _);
 		Engine.Step();
 		Assert.Equal("60", score.c.text);
 		Engine.Run(30f);
@@ -34,7 +34,9 @@ public class BrontoTests : SceneTest
 		Engine.Run(31f);
 		Assert.True(failed.activeSelf);
 		Assert.False(hud.activeSelf || gunView.activeSelf);
-		Assert.Contains("Interstitial ad requested", Output);
+		Object.Destroy(bronto);
+		Engine.Run(1f);
+		Assert.Equal(1, Count("Interstitial ad requested"));
 	}
 
 	[Fact]
@@ -55,6 +57,9 @@ public class BrontoTests : SceneTest
 		Assert.True(complete.activeSelf);
 		Assert.False(failed.activeSelf);
 		Assert.Equal("True", PlayerPrefs.GetString("LevelThreeClear", ""));
+		Engine.Run(60f);
+		Assert.False(failed.activeSelf);
+		Assert.Equal(1, Count("Interstitial ad requested"));
 	}
 
 	[Fact]

@@ -118,12 +118,13 @@ public class StegoTests : SceneTest
 	}
 
 	[Fact]
-	public void EighthHitStartsTheKillCameraThatTheDeathUndoes()
+	public void EighthKillStartsTheKillCameraThatTheDeathUndoes()
 	{
 		ShotStego(out Hit_BodyStegosaursu hits, out BoxCollider body);
-		StegoCreator.NoOfDinosKilled = 6;
+		StegoCreator.NoOfDinosKilled = 7;
 		Shoot(hits, body, 40);
 		Assert.False(hits.myCam.activeSelf);
+		Assert.Equal(7, StegoCreator.NoOfDinosKilled);
 		Shoot(hits, body, 60);
 		AssertKillCameraUndone(hits.myCam, 0.3f);
 	}

@@ -20,7 +20,7 @@ public class TyrannoTests : SceneTest
 		return rex;
 	}
 
-	// Within 18 units: stops and bites, the death sound once, blood, black image, HUD off, gun hidden, ad.
+	// Within 18 units: stops and bites, the death sound once, blood, black image, HUD off, gun hidden, one ad.
 	void AssertBites(GameObject rex)
 	{
 		Engine.Run(9f);
@@ -31,7 +31,7 @@ public class TyrannoTests : SceneTest
 		Assert.Equal(1, Count("PlayOneShot playerDeath"));
 		Assert.True(blood.activeSelf && black.activeSelf);
 		Assert.False(hud.activeSelf || gunView.activeSelf || gun.GetComponent<Gun2>().Zooming || player.GetComponent<FPSInputController2>().enabled);
-		Assert.Contains("Interstitial ad requested", Output);
+		Assert.Equal(1, Count("Interstitial ad requested"));
 	}
 
 	[Fact]
@@ -76,6 +76,7 @@ public class TyrannoTests : SceneTest
 		Assert.False(rex);
 		Assert.True(complete.activeSelf);
 		Assert.False(hud.activeSelf);
-		Assert.Contains("Interstitial ad requested", Output);
+		Engine.Run(2f);
+		Assert.Equal(1, Count("Interstitial ad requested"));
 	}
 }
