@@ -25,9 +25,9 @@ public class DangerBarScriptStego : MonoBehaviour {
 
 		// While Gun2.isFired is set, each frame adds 10 on top of the steady 0.5 growth.
 		if (Gun2.isFired) {
-			Vector3 voloumeDown = new Vector3 (0f, 10, 0);
+			Vector3 firedScaleUp = new Vector3 (0f, 10, 0);
 			if (this.transform.localScale.y <= 288) {
-				this.transform.localScale += voloumeDown;
+				this.transform.localScale += firedScaleUp;
 			} 
 		}
 		Vector3 newScaleUp = new Vector3 (0, 0.5f, 0);

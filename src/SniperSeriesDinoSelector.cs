@@ -14,12 +14,12 @@ public class SniperSeriesDinoSelector : MonoBehaviour {
 	void Awake ()
 	{
 		// Missing key means music on; other values keep the scene's mute setting.
-		string dinoSurName= PlayerPrefs.GetString("MusicValue","True");
-		if(dinoSurName=="True")
+		string isMusicOn= PlayerPrefs.GetString("MusicValue","True");
+		if(isMusicOn=="True")
 		{
 			GetComponent<AudioSource>().mute=false;
 		}
-		else if (dinoSurName=="False")
+		else if (isMusicOn=="False")
 		{
 			GetComponent<AudioSource>().mute=true;
 		}

@@ -20,10 +20,10 @@ public class StegoCreator : MonoBehaviour {
 	
 	void DinoCreatorMethod ()
 	{
-		GameObject[] earths2 = GameObject.FindGameObjectsWithTag("DinoS");
+		GameObject[] dinosaurs = GameObject.FindGameObjectsWithTag("DinoS");
 		// Spawns while fewer than 5 are killed and at most 3 "DinoS" exist, so up to 4 can be
 		// alive.
-		if(NoOfDinosKilled<5 && earths2.Length<=3)
+		if(NoOfDinosKilled<5 && dinosaurs.Length<=3)
 		{
 			// Returns 1 to 3: one time in three the prefab keeps its own position.
 			int ss = Random.Range(1,4);

@@ -28,9 +28,9 @@ public class StegoHandler : MonoBehaviour {
 	
 	void NoOfDinosChecker()
 	{
-		GameObject[] earths2 = GameObject.FindGameObjectsWithTag("DinoS");
+		GameObject[] dinosaurs = GameObject.FindGameObjectsWithTag("DinoS");
 		// Static, so any script can read it without a reference to this handler.
-		noOfStago=earths2.Length;
+		noOfStago=dinosaurs.Length;
 		
 	}
 }

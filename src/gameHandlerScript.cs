@@ -18,12 +18,12 @@ public class gameHandlerScript : MonoBehaviour {
 		playerObj = GameObject.Find("Player2");
 		// Missing key counts as music on; any value other than "True" or "False" leaves the
 		// scene's mute setting as it is.
-		string dinoSurName= PlayerPrefs.GetString("MusicValue","True");
-		if(dinoSurName=="True")
+		string isMusicOn= PlayerPrefs.GetString("MusicValue","True");
+		if(isMusicOn=="True")
 		{
 			playerObj.GetComponent<AudioSource>().mute=false;
 		}
-		else if (dinoSurName=="False")
+		else if (isMusicOn=="False")
 		{
 			playerObj.GetComponent<AudioSource>().mute=true;
 		}
