@@ -105,7 +105,6 @@ public class BronoButtonClicksListner : MonoBehaviour {
 		else if(this.name=="btnNightVision"){
 			
 			
-			bool isZooming=gun.GetComponent<Gun2>().Zooming;
 			bool isNightVisionCamOn=GameObject.Find("FPSCamera").GetComponent<UltraRedRayCamera>().enabled;
 
 			GameObject.Find("FPSCamera").GetComponent<UltraRedRayCamera>().enabled=!isNightVisionCamOn;

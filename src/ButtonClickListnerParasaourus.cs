@@ -19,7 +19,7 @@ public class ButtonClickListnerParasaourus : MonoBehaviour {
 		isZOpen = PlayerPrefs.GetInt("IsZoomOpenBrono",0);
 		objFinder = GameObject.Find("LevelHandler");
 		// Requires a "LevelHandler" object with LevelHandlerParasaourus holding these references.
-		HudPanell = objFinder.GetComponent<LevelHandlerParasaourus>().HudPanel;;
+		HudPanell = objFinder.GetComponent<LevelHandlerParasaourus>().HudPanel;
 		PausePanell = objFinder.GetComponent<LevelHandlerParasaourus>().pausePanel;
 		FailedPanell = objFinder.GetComponent<LevelHandlerParasaourus>().gameOverPanel;
 		HuntCompletePanell = objFinder.GetComponent<LevelHandlerParasaourus>().huntCompletePanel;

@@ -84,7 +84,6 @@ public class EnemyLevel4 : MonoBehaviour {
 	}
 
 	private void ShowInterSertialAdds(){
-		AdmobVNTIS_Interstitial ss = new AdmobVNTIS_Interstitial ();
-		ss.showInterstitial ();
+		new AdmobVNTIS_Interstitial ().showInterstitial ();
 	}
 }

@@ -24,7 +24,7 @@ public class Hit_BodyStegosaursu : AS_BulletHiter2 {
 				Time.timeScale = 0.3f;
 				fpsPlayer.SetActive(false);
 			}
-			RootObject.GetComponent<Status_Stego>().ApplyDamage (bullet.Damage, bullet.transform.forward * (float)bullet.HitForce,Random.Range(0,2)); 
+			RootObject.GetComponent<Status_Stego>().ApplyDamage (bullet.Damage, bullet.transform.forward * bullet.HitForce,Random.Range(0,2)); 
 		
 		}
 		AddAudio(hit.point);

@@ -13,7 +13,6 @@ public class Hit_Lungs : AS_BulletHiter2
 		// the base hit always run.
 		if(GetComponent<Status_lungsShot>())
 		{
-			string hitName = hit.collider.GetType().Name;
 			if(hit.collider.tag=="Lungs")
 			{	
 				lungShotLab.SetActive(true);

@@ -30,12 +30,12 @@ public class Hit_bodyLevel3:AS_BulletHiter2
 				gameHandlerObj.GetComponent<ScoreScriptForBronosaaurse>().NeckShootMehtod();
 				
 				// Random.Range with ints excludes the top, so this passes 0 or 1.
-				GetComponent<Status_Level3>().ApplyDamageForHeadShot(bullet.Damage,bullet.transform.forward*(float)bullet.HitForce,UnityEngine.Random.Range(0,2));
+				GetComponent<Status_Level3>().ApplyDamageForHeadShot(bullet.Damage,bullet.transform.forward*bullet.HitForce,UnityEngine.Random.Range(0,2));
 				
 				
 			}else if(colliderName=="BoxCollider"){
 				
-				GetComponent<Status_Level3>().ApplyDamage(bullet.Damage,bullet.transform.forward*(float)bullet.HitForce,UnityEngine.Random.Range(0,2));
+				GetComponent<Status_Level3>().ApplyDamage(bullet.Damage,bullet.transform.forward*bullet.HitForce,UnityEngine.Random.Range(0,2));
 			}
 			
 		}

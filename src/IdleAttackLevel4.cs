@@ -81,7 +81,6 @@ public class IdleAttackLevel4 : MonoBehaviour {
 	
 	private void ShowInterSertialAdds()
 	{
-		AdmobVNTIS_Interstitial ss = new AdmobVNTIS_Interstitial ();
-		ss.showInterstitial ();
+		new AdmobVNTIS_Interstitial ().showInterstitial ();
 	}
 }

@@ -83,7 +83,6 @@ public class LevelOneButtonClickLis: MonoBehaviour {
         }
         else if (this.name == "btnNightVision")
         {
-            bool isZoom = gun.GetComponent<Gun2>().Zooming;
             bool isNightON = GameObject.Find("FPSCamera").GetComponent<UltraRedRayCamera>().enabled;
             // Flips the night-vision camera effect on and off.
             GameObject.Find("FPSCamera").GetComponent<UltraRedRayCamera>().enabled = !isNightON;

@@ -26,8 +26,7 @@ public class ScoreScriptForBronosaaurse : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		timerr -= Time.deltaTime;
-		int num = (int)timerr;
-		c.text =  num.ToString();
+		c.text = ((int)timerr).ToString();
 		
 		if (timerr <= 0) {
 						// Time is up: stops the timer and the creature check so the game over runs once.
@@ -81,8 +80,7 @@ public class ScoreScriptForBronosaaurse : MonoBehaviour {
 				}
 
 		private void ShowInterSertialAdds(){
-		AdmobVNTIS_Interstitial ss = new AdmobVNTIS_Interstitial ();
-		ss.showInterstitial ();
+		new AdmobVNTIS_Interstitial ().showInterstitial ();
 		}	
 
 }

@@ -46,7 +46,6 @@ public class ScoreScriptForTiranoSaurse : MonoBehaviour {
 	
 	}
 		private void ShowInterSertialAdds(){
-		AdmobVNTIS_Interstitial ss = new AdmobVNTIS_Interstitial ();
-		ss.showInterstitial ();
+		new AdmobVNTIS_Interstitial ().showInterstitial ();
 		}	
 }

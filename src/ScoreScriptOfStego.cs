@@ -56,8 +56,7 @@ public class ScoreScriptOfStego : MonoBehaviour {
 
 	void ShowInterSertialAdds(){
 		
-		AdmobVNTIS_Interstitial obj = new AdmobVNTIS_Interstitial() as AdmobVNTIS_Interstitial;
-		obj.showInterstitial();
+		new AdmobVNTIS_Interstitial().showInterstitial();
 	}//end ShowInterSertialAdds
 	
 }//End Class

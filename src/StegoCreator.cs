@@ -26,8 +26,7 @@ public class StegoCreator : MonoBehaviour {
 		if(NoOfDinosKilled<5 && dinosaurs.Length<=3)
 		{
 			// Returns 1 to 3: one time in three the prefab keeps its own position.
-			int ss = Random.Range(1,4);
-			if(ss==1)
+			if(Random.Range(1,4)==1)
 			{	
 				Instantiate(dinoPrefab);
 			}
